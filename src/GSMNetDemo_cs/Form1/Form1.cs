@@ -52,8 +52,8 @@ namespace GSMNetDemo
 
         Comparison<string> comparer = delegate(string Name1, string Name2)
         {
-            int i = Convert.ToInt32(Name1.Remove(0, 3));
-            int j = Convert.ToInt32(Name2.Remove(0, 3));
+            int i = Convert.ToInt32(Regex.Replace(Name1, "[^0-9]", ""));
+            int j = Convert.ToInt32(Regex.Replace(Name2, "[^0-9]", ""));
             return i - j;
         };
 
@@ -98,7 +98,7 @@ namespace GSMNetDemo
         private void MainForm_Load(object sender, EventArgs e)
         {
             SMS_coding_combox.SelectedIndex = 0;
-            Read_AT_CMD("log\\AT_CMD.txt", ref ModemCmd);
+            Read_AT_CMD("log/AT_CMD.txt", ref ModemCmd);
             PortInit();
             PortSort(C_SelComAT);
             PortSort(C_SelComMd);
@@ -187,7 +187,7 @@ namespace GSMNetDemo
                 Recv_time.Text = recMsg.time;
                 Recv_SMS_content.Text = recMsg.msg;
                 Recv_Len.Text = recMsg.msg.Length.ToString();
-                Log_file("log\\Recv_SMS" + "log" + ".txt", Rm.GetString("log_time")
+                Log_file("log/Recv_SMS" + "log" + ".txt", Rm.GetString("log_time")
                     + recMsg.time + Rm.GetString("log_phone")
                     + recMsg.phoneNumber + Rm.GetString("log_content")
                     + recMsg.msg + "]");
@@ -262,7 +262,7 @@ namespace GSMNetDemo
                     sendResult = GSM.GM_SMS_SendMsg(sendMsg);
                     if (sendResult == 0)
                     {
-                        Log_file("log\\SMS" + "log" + ".txt", Rm.GetString("log_num") + (i + 1).ToString() + Rm.GetString("log_SendStart"));
+                        Log_file("log/SMS" + "log" + ".txt", Rm.GetString("log_num") + (i + 1).ToString() + Rm.GetString("log_SendStart"));
                         Boolean ShowMessages = false;
                         while (true)
                         {
@@ -270,25 +270,25 @@ namespace GSMNetDemo
                             switch (sendStatus)
                             {
                                 case -2:
-                                    Log_file("log\\SMS" + "log" + ".txt", Rm.GetString("log_num") + (i + 1).ToString() + Rm.GetString("log_phone2") + sendMsg.phoneNumber + Rm.GetString("log_send"));
+                                    Log_file("log/SMS" + "log" + ".txt", Rm.GetString("log_num") + (i + 1).ToString() + Rm.GetString("log_phone2") + sendMsg.phoneNumber + Rm.GetString("log_send"));
                                     Send_Status.BackColor = Color.LightCoral;
                                     Send_Status.Text = "TimeOut";
                                     ShowMessages = true;
                                     isSucess = false;
                                     break;
                                 case 0:
-                                    Log_file("log\\SMS" + "log" + ".txt", Rm.GetString("log_num") + (i + 1).ToString() + Rm.GetString("log_phone2") + sendMsg.phoneNumber + Rm.GetString("log_success"));
+                                    Log_file("log/SMS" + "log" + ".txt", Rm.GetString("log_num") + (i + 1).ToString() + Rm.GetString("log_phone2") + sendMsg.phoneNumber + Rm.GetString("log_success"));
                                     Send_Status.BackColor = Color.LightGreen;
                                     Send_Status.Text = Rm.GetString("Send_success");
                                     ShowMessages = true;
                                     break;
                                 case -7:
-                                    Log_file("log\\SMS" + "log" + ".txt", Rm.GetString("log_num") + (i + 1).ToString() + Rm.GetString("log_phone2") + sendMsg.phoneNumber + Rm.GetString("log_send"));
+                                    Log_file("log/SMS" + "log" + ".txt", Rm.GetString("log_num") + (i + 1).ToString() + Rm.GetString("log_phone2") + sendMsg.phoneNumber + Rm.GetString("log_send"));
                                     Send_Status.BackColor = Color.LightCoral;
                                     Send_Status.Text = Rm.GetString("Send_Sending");
                                     break;
                                 default:
-                                    Log_file("log\\SMS" + "log" + ".txt", Rm.GetString("log_num") + (i + 1).ToString() + Rm.GetString("log_phone2") + sendMsg.phoneNumber + Rm.GetString("log_Sendfail") + sendStatus + "]).");
+                                    Log_file("log/SMS" + "log" + ".txt", Rm.GetString("log_num") + (i + 1).ToString() + Rm.GetString("log_phone2") + sendMsg.phoneNumber + Rm.GetString("log_Sendfail") + sendStatus + "]).");
                                     Send_Status.BackColor = Color.LightCoral;
                                     Send_Status.Text = Rm.GetString("Send_fail");
                                     ShowMessages = true;
@@ -316,7 +316,7 @@ namespace GSMNetDemo
                 logText = "SendSms() Exception.\n" +
                     "Message:[" + ex.Message + "]\n" +
                     "StackTrace:[" + ex.StackTrace + "]";
-                Log_file("log\\SMS" + "log" + ".txt", logText);
+                Log_file("log/SMS" + "log" + ".txt", logText);
                 Console.WriteLine(logText);
             }
             finally
@@ -338,7 +338,7 @@ namespace GSMNetDemo
                     AT_button.Text = Rm.GetString("AT_close");
                     Net_timer.Enabled = true;
                     textBox6.Clear();
-                    Read_AT_CMD("log\\AT_CMD.txt", ref ModemCmd);    //读取log\\AT_CMD.txt文
+                    Read_AT_CMD("log/AT_CMD.txt", ref ModemCmd);    //读取log\\AT_CMD.txt文
                     foreach (_CMD MyCmd in ModemCmd)
                     {
                         System.Threading.Thread.Sleep(10);
@@ -367,7 +367,7 @@ namespace GSMNetDemo
                 COMPort.DiscardInBuffer();
                 COMPort.WriteLine(MyCmd.Command + "\r\n");
                 textBox6.AppendText("\r\n" + MyCmd.Command + "\r\n");
-                Log_file("log\\ATlog.txt", "\r\n" + MyCmd.Command + "\r\n");
+                Log_file("log/ATlog.txt", "\r\n" + MyCmd.Command + "\r\n");
                 RecvTimer.Stop();
                 RecvTimer.Reset();
                 RecvTimer.Start();
@@ -375,7 +375,7 @@ namespace GSMNetDemo
                 {
                     RecvBuffer = COMPort.ReadExisting();
                     textBox6.AppendText(RecvBuffer.ToString());
-                    Log_file("log\\ATlog.txt", RecvBuffer.ToString());
+                    Log_file("log/ATlog.txt", RecvBuffer.ToString());
                     if (RecvBuffer.IndexOf(MyCmd.Response) > 0)
                         return _Res.OK;
                     if (RecvBuffer.IndexOf("ERROR") > 0)
