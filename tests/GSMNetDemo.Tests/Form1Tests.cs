@@ -199,5 +199,58 @@ namespace GSMNetDemo.Tests
                 Assert.Contains("SMS 1 [phone: 09-12]: send fail ([code: -3]).", Screen.Log("SMSlog.txt"));
             }
         }
+        [Fact]
+        public void AtTest_SendsEachCommandShowsAnswersAndClosesOnSecondClick()
+        {
+            File.Delete("log/ATlog.txt");
+            using (new Modem(2))
+            using (Screen s = new Screen())
+            {
+                s.Get<ComboBox>("C_SelComAT").SelectedItem = "/dev/ttyUSB2";
+                s.Click("AT_button");
+                Assert.Equal("Close AT", s.Text("AT_button"));
+                foreach (string shown in new[] { s.Text("textBox6"), Screen.Log("ATlog.txt") })
+                {
+                    Assert.Contains("\r\nATI\r\n", shown);
+                    Assert.Contains("GSMNet stand-in modem", shown);
+                    Assert.Contains("+CSQ: 20,99", shown);
+                }
+                s.Click("AT_button");
+                Assert.Equal("AT test", s.Text("AT_button"));
+                Assert.False(Form1.COMPort.IsOpen);
+            }
+        }
+
+        [Fact]
+        public void Network_AttachAndDetachFollowTheModem()
+        {
+            using (new Modem(2, "--creg 2"))
+            using (Screen s = new Screen())
+            {
+                s.Get<ComboBox>("C_SelComAT").SelectedItem = "/dev/ttyUSB2";
+                s.Click("AT_button");
+                Assert.Equal("Not connected", NetAfterTicks(s, 3, null));
+                s.Click("Net_Start_Btn");
+                Assert.Equal("Connecting...", s.Text("Net_Status"));
+                Assert.Equal("Connected", NetAfterTicks(s, 3, "Connected"));
+                Assert.Equal("Disconnect", s.Text("Net_Start_Btn"));
+                s.Click("Net_Start_Btn");
+                Assert.Equal("Not connected", NetAfterTicks(s, 2, null));
+                s.Form.SendAndRecv(new _CMD { Command = "AT+CGATT?", Response = "OK", TimeOut = 1000 });
+                Assert.Contains("+CGATT: 0", s.Text("textBox6"));
+                Assert.Equal("Connect", s.Text("Net_Start_Btn"));
+            }
+        }
+
+        // ticks Net_timer up to the given times, or until the label reads until
+        static string NetAfterTicks(Screen s, int ticks, string until)
+        {
+            for (int i = 0; i < ticks && s.Text("Net_Status") != until; i++)
+            {
+                Thread.Sleep(300);
+                s.Tick("Net_timer_Tick");
+            }
+            return s.Text("Net_Status");
+        }
     }
 }
