@@ -102,6 +102,19 @@ namespace GSMNetDemo.Tests
             }
         }
 
+        [Theory]
+        [InlineData("--pin 0000", "Modem init success")]
+        [InlineData("--pin 1234", "Modem init fail, code: -3")]
+        public void Init_EntersSimPinAndShowsTheModemsAnswer(string pin, string status)
+        {
+            using (new Modem(1, pin))
+            using (Screen s = new Screen())
+            {
+                s.Init("/dev/ttyUSB1");
+                Assert.Equal(status, s.Text("Modem_Status"));
+            }
+        }
+
         [Fact]
         public void Poll_ShowsHomeRegistrationSignalAndBlinksLed()
         {
