@@ -30,13 +30,14 @@ state = dict(echo=True, pin=a.pin, fun=1, gatt=0, dcs=0, mr=0, to=None)
 
 
 def message(head, i, m):
+    """A stored message's header line and its text (UCS2 as hex), as +CMGL or +CMGR shows them."""
     stat = '"REC UNREAD"' if m['unread'] else '"REC READ"'
     m['unread'] = False
     fields = '%s,"%s",,"%s"' % (stat, m['number'], m['time'])
     data = m['text'].encode('utf-16-be').hex().upper() if m['ucs2'] else m['text']
     if head == '+CMGL':
-        return ['+CMGL: %d,%s,145,%d\r\n%s' % (i, fields, len(m['text']), data)]
-    return ['+CMGR: %s,145,4,0,%d,"+000",145,%d\r\n%s' % (fields, 8 if m['ucs2'] else 0, len(m['text']), data)]
+        return '+CMGL: %d,%s,145,%d\r\n%s' % (i, fields, len(m['text']), data)
+    return '+CMGR: %s,145,4,0,%d,"+000",145,%d\r\n%s' % (fields, 8 if m['ucs2'] else 0, len(m['text']), data)
 
 
 def answer(cmd):
@@ -67,7 +68,7 @@ def answer(cmd):
     m = re.fullmatch(r'AT\+CMGL="(REC UNREAD|ALL)"', u)
     if m:
         chosen = [i for i, msg in inbox.items() if msg['unread'] or m[1] == 'ALL']
-        return [line for i in chosen for line in message('+CMGL', i, inbox[i])] + ['OK']
+        return [message('+CMGL', i, inbox[i]) for i in chosen] + ['OK']
     m = re.fullmatch(r'AT\+CMG([RD])=(\d+)', u)
     if m:
         i = int(m[2])
@@ -76,7 +77,7 @@ def answer(cmd):
         if m[1] == 'D':
             del inbox[i]
             return ['OK']
-        return message('+CMGR', i, inbox[i]) + ['OK']
+        return [message('+CMGR', i, inbox[i]), 'OK']
     m = re.fullmatch(r'AT\+CMGS="([^"]*)"', cmd, re.I)
     if m:
         if not re.fullmatch(r'\+?\d+', m[1]):
