@@ -42,7 +42,7 @@ namespace GSMNetDemo.Tests
         [Fact]
         public void EveryStringForm1Reads_IsInBothLanguages()
         {
-            string code = File.ReadAllText(Modem.Root + "/src/GSMNetDemo_cs/Form1/Form1.cs");
+            string code = File.ReadAllText(Modem.Root + "/src/GSMNetDemo_cs/Form1.cs");
             ResourceManager rm = new ResourceManager("GSMNetDemo.LanguageResource", typeof(Form1).Assembly);
             foreach (string culture in new[] { "", "zh-TW" })
             {
