@@ -108,19 +108,18 @@ namespace GSMNetDemo
         //按下初始化所选GSM串口按钮
         private void button1_Click(object sender, EventArgs e)
         {
-            int sdbom = 0;
             string sCOM = C_SelComMd.Text;       //选择所使用的串口
             int comint = Convert.ToInt32(Regex.Replace(sCOM, "[^0-9]", ""));
-            sdbom = GSM.GM_SYS_InitModem("0000", comint);
+            int initResult = GSM.GM_SYS_InitModem("0000", comint);
 
-            if (sdbom == 0)
+            if (initResult == 0)
             {
                 Modem_Status.Text = Rm.GetString("strModem_init_success");
                 timer1.Enabled = true;
             }
             else
             {
-                Modem_Status.Text = Rm.GetString("strModem_init_fail") + sdbom;
+                Modem_Status.Text = Rm.GetString("strModem_init_fail") + initResult;
             }
 
 
@@ -162,9 +161,8 @@ namespace GSMNetDemo
                     break;
             }
             //信号里面显示信息判斷
-            int Triv;
-            Triv = GSM.GM_SYS_CheckSignal();
-            Singal_Value.Text = Triv.ToString();
+            int signalValue = GSM.GM_SYS_CheckSignal();
+            Singal_Value.Text = signalValue.ToString();
 
             
             if (LedStatus == 0)     // 未注冊成功
@@ -527,9 +525,7 @@ namespace GSMNetDemo
         private void Change_Language(string lang)
         {
             //Local Language settings
-            String CurrentLanguage = System.Threading.Thread.CurrentThread.CurrentUICulture.Name;
-            CultureInfo CcurrentCulture = new CultureInfo("zh-TW");
-            Thread.CurrentThread.CurrentUICulture = CcurrentCulture;
+            Thread.CurrentThread.CurrentUICulture = new CultureInfo("zh-TW");
             Thread.CurrentThread.CurrentUICulture = new CultureInfo(lang);
             ComponentResourceManager res = new ComponentResourceManager(typeof(Form1));
             ChangeLanguage(this, res);
@@ -561,10 +557,10 @@ namespace GSMNetDemo
         //查看库文件版本号和日期
         private void Version_MenuItem_Click(object sender, EventArgs e)
         {
-            Version_Form Form1 = new Version_Form();
-            Form1.ReadLib_Version();
-            Form1.SetVersionDate();
-            Form1.ShowDialog();
+            Version_Form versionForm = new Version_Form();
+            versionForm.ReadLib_Version();
+            versionForm.SetVersionDate();
+            versionForm.ShowDialog();
         }
     }
 }
