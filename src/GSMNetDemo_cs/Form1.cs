@@ -185,7 +185,7 @@ namespace GSMNetDemo
                 Recv_time.Text = recMsg.time;
                 Recv_SMS_content.Text = recMsg.msg;
                 Recv_Len.Text = recMsg.msg.Length.ToString();
-                Log_file("log/Recv_SMS" + "log" + ".txt", Rm.GetString("log_time")
+                Log_file("log/Recv_SMSlog.txt", Rm.GetString("log_time")
                     + recMsg.time + Rm.GetString("log_phone")
                     + recMsg.phoneNumber + Rm.GetString("log_content")
                     + recMsg.msg + "]");
@@ -260,7 +260,7 @@ namespace GSMNetDemo
                     sendResult = GSM.GM_SMS_SendMsg(sendMsg);
                     if (sendResult == 0)
                     {
-                        Log_file("log/SMS" + "log" + ".txt", Rm.GetString("log_num") + (i + 1).ToString() + Rm.GetString("log_SendStart"));
+                        Log_file("log/SMSlog.txt", Rm.GetString("log_num") + (i + 1).ToString() + Rm.GetString("log_SendStart"));
                         Boolean ShowMessages = false;
                         while (true)
                         {
@@ -268,25 +268,25 @@ namespace GSMNetDemo
                             switch (sendStatus)
                             {
                                 case -2:
-                                    Log_file("log/SMS" + "log" + ".txt", Rm.GetString("log_num") + (i + 1).ToString() + Rm.GetString("log_phone2") + sendMsg.phoneNumber + Rm.GetString("log_send"));
+                                    Log_file("log/SMSlog.txt", Rm.GetString("log_num") + (i + 1).ToString() + Rm.GetString("log_phone2") + sendMsg.phoneNumber + Rm.GetString("log_send"));
                                     Send_Status.BackColor = Color.LightCoral;
                                     Send_Status.Text = "TimeOut";
                                     ShowMessages = true;
                                     isSucess = false;
                                     break;
                                 case 0:
-                                    Log_file("log/SMS" + "log" + ".txt", Rm.GetString("log_num") + (i + 1).ToString() + Rm.GetString("log_phone2") + sendMsg.phoneNumber + Rm.GetString("log_success"));
+                                    Log_file("log/SMSlog.txt", Rm.GetString("log_num") + (i + 1).ToString() + Rm.GetString("log_phone2") + sendMsg.phoneNumber + Rm.GetString("log_success"));
                                     Send_Status.BackColor = Color.LightGreen;
                                     Send_Status.Text = Rm.GetString("Send_success");
                                     ShowMessages = true;
                                     break;
                                 case -7:
-                                    Log_file("log/SMS" + "log" + ".txt", Rm.GetString("log_num") + (i + 1).ToString() + Rm.GetString("log_phone2") + sendMsg.phoneNumber + Rm.GetString("log_send"));
+                                    Log_file("log/SMSlog.txt", Rm.GetString("log_num") + (i + 1).ToString() + Rm.GetString("log_phone2") + sendMsg.phoneNumber + Rm.GetString("log_send"));
                                     Send_Status.BackColor = Color.LightCoral;
                                     Send_Status.Text = Rm.GetString("Send_Sending");
                                     break;
                                 default:
-                                    Log_file("log/SMS" + "log" + ".txt", Rm.GetString("log_num") + (i + 1).ToString() + Rm.GetString("log_phone2") + sendMsg.phoneNumber + Rm.GetString("log_Sendfail") + sendStatus + "]).");
+                                    Log_file("log/SMSlog.txt", Rm.GetString("log_num") + (i + 1).ToString() + Rm.GetString("log_phone2") + sendMsg.phoneNumber + Rm.GetString("log_Sendfail") + sendStatus + "]).");
                                     Send_Status.BackColor = Color.LightCoral;
                                     Send_Status.Text = Rm.GetString("Send_fail");
                                     ShowMessages = true;
@@ -314,7 +314,7 @@ namespace GSMNetDemo
                 logText = "SendSms() Exception.\n" +
                     "Message:[" + ex.Message + "]\n" +
                     "StackTrace:[" + ex.StackTrace + "]";
-                Log_file("log/SMS" + "log" + ".txt", logText);
+                Log_file("log/SMSlog.txt", logText);
                 Console.WriteLine(logText);
             }
             finally
@@ -372,8 +372,8 @@ namespace GSMNetDemo
                 while (RecvTimer.ElapsedMilliseconds < MyCmd.TimeOut)
                 {
                     RecvBuffer = COMPort.ReadExisting();
-                    textBox6.AppendText(RecvBuffer.ToString());
-                    Log_file("log/ATlog.txt", RecvBuffer.ToString());
+                    textBox6.AppendText(RecvBuffer);
+                    Log_file("log/ATlog.txt", RecvBuffer);
                     if (RecvBuffer.IndexOf(MyCmd.Response) > 0)
                         return _Res.OK;
                     if (RecvBuffer.IndexOf("ERROR") > 0)
